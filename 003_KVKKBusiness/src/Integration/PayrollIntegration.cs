@@ -1,0 +1,21 @@
+using KVKK.Business.Interfaces.PayrollIntegration;
+using KVKK.Objects.Enums;
+
+namespace KVKK.Business.Integration
+{
+    public static class PayrollIntegration
+    {
+        public static IPayrollIntegration Instance { get; private set; }
+        /// <summary>
+        /// Instance is set only for DORLEVEL. For any other product it stays null, and Init must run
+        /// before any business class reads it.
+        /// </summary>
+        public static void Init(ProductTypeEnum productType)
+        {
+            if (productType == ProductTypeEnum.DORLEVEL)
+            {
+                Instance = new DorlevelPayrollIntegration();
+            }
+        }
+    }
+}

@@ -1,0 +1,140 @@
+using Dapper;
+using KVKK.Entity;
+using KVKK.Entity.Employee;
+using KVKK.Entity.Permission;
+using KVKK.Entity.Settings;
+using KVKK.Lib.Configuration;
+using KVKK.Lib.Extensions;
+using KVKK.Lib.Logger;
+using KVKK.Lib.SqlQueryGenerator;
+using KVKK.Objects.Domain;
+using KVKK.Objects.Domain.Permission;
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Linq.Expressions;
+
+namespace KVKK.DataAccess
+{
+    public class BaseDAO
+    {
+        #region CRUD
+
+        public static T  Get<T>(object id) where T : KVKKEntity
+        {
+            string query = SqlQueryGenerator.Instance.GenerateGetQuery<T>();
+            DynamicParameters parameters = SqlQueryGenerator.Instance.GenerateGetQueryParameters<T>(id);
+            IList<T> entity = new List<T>();
+            using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                connection.Open();
+                 entity = connection.NQuery<T>(query, parameters).ToList();
+            }
+
+            return entity.FirstOrDefault();
+        }
+
+        public static IList<T> GetAll<T>() where T : KVKKEntity
+        {
+            string query = SqlQueryGenerator.Instance.GenerateGetAllQuery<T>();
+            IList<T> entity = new List<T>();
+            using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                connection.Open();
+                entity = connection.NQuery<T>(query).ToList();
+            }
+            return entity;
+        }
+
+        public static IList<T> GetByExpression<T>(Expression<Func<T, bool>> expression) where T : KVKKEntity
+        {
+            string query = SqlQueryGenerator.Instance.GenerateGetByExpressionQuery<T>(expression);
+            IList<T> entity = new List<T>();
+            using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                connection.Open();
+                entity = connection.NQuery<T>(query).ToList();
+            }
+            return entity;
+        }
+
+        public static int Save(KVKKEntity entity)
+        {
+            if (entity is IHaveStamp)
+            {
+                (entity as IHaveStamp).InsertUser = UserModel.CurrentUser.UserName;
+                (entity as IHaveStamp).InsertDate = DateTime.Now;
+            }
+
+            string query = SqlQueryGenerator.Instance.GenerateInsertQuery(entity);
+            DynamicParameters parameters = SqlQueryGenerator.Instance.GenerateInsertQueryParameters(entity);
+            using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                connection.Open();
+                return connection.NQuery<int>(query, parameters).Single();
+            }
+        }
+
+        public static void Update(KVKKEntity entity)
+        {
+            if (entity is IHaveStamp)
+            {
+                (entity as IHaveStamp).UpdateUser = UserModel.CurrentUser.UserName;
+                (entity as IHaveStamp).UpdateDate = DateTime.Now;
+            }
+
+            string query = SqlQueryGenerator.Instance.GenerateUpdateQuery(entity);
+            DynamicParameters parameters = SqlQueryGenerator.Instance.GenerateUpdateQueryParameters(entity);
+            using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                connection.Open();
+                connection.Execute(query, parameters);
+            }
+        }
+
+        public static void Delete(KVKKEntity entity)
+        {
+            string query = SqlQueryGenerator.Instance.GenerateDeleteQuery(entity);
+            DynamicParameters parameters = SqlQueryGenerator.Instance.GenerateDeleteQueryParameters(entity);
+            using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                connection.Open();
+                connection.Execute(query, parameters);
+            }
+        }
+
+        public static void DeleteAll(KVKKEntity entity)
+        {
+            string query = SqlQueryGenerator.Instance.GenerateDeleteAllQuery(entity);
+            using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                connection.Open();
+                connection.Execute(query);
+            }
+        }
+
+        #endregion CRUD
+
+        #region Connection
+
+        public static bool TestConnection()
+        {
+            using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
+            {
+                try
+                {
+                    connection.Open();
+                }
+                catch (Exception)
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        #endregion Connection
+    }
+}

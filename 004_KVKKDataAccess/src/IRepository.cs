@@ -1,0 +1,6 @@
+namespace KVKK.DataAccess
+{
+    public interface IRepository
+    {
+    }
+}
