@@ -7,12 +7,12 @@ namespace KVKK.Business.Integration
     {
         public static IPayrollIntegration Instance { get; private set; }
         /// <summary>
-        /// Instance is set only for DORLEVEL. For any other product it stays null, and Init must run
+        /// Instance is set only for DorlevelPayroll. For any other product it stays null, and Init must run
         /// before any business class reads it.
         /// </summary>
         public static void Init(ProductTypeEnum productType)
         {
-            if (productType == ProductTypeEnum.DORLEVEL)
+            if (productType == ProductTypeEnum.DorlevelPayroll)
             {
                 Instance = new DorlevelPayrollIntegration();
             }

@@ -19,7 +19,7 @@ namespace KVKK.DataAccess.Common
             using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
             {
                 connection.Open();
-                result = connection.NQuery<CompanyEntity>(query, new { FirmCode = firmCode.ToString() }).ToList();
+                result = connection.NQuery<CompanyEntity>(query, new { isletmekodu = firmCode.ToString() }).ToList();
             }
 
             return result;

@@ -16,7 +16,7 @@ namespace KVKK.DataAccess.Login
             
             using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
             {
-                UserEntity user = connection.QuerySingleOrDefault<UserEntity>(query, new { SSOUserName = encUsername, SSOPassword = encPassword });
+                UserEntity user = connection.QuerySingleOrDefault<UserEntity>(query, new { username = encUsername, password = encPassword });
                 if (user != null && user.ID > 0)
                 {
                     return user.ID;
@@ -32,7 +32,7 @@ namespace KVKK.DataAccess.Login
 
             using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
             {
-                int count = connection.QuerySingle<int>(query, new { SSOUsercode  = ssouserid , ModuleNumber = moduleNumber, ProgramNumber = programNumber });
+                int count = connection.QuerySingle<int>(query, new { ssouserid = ssouserid , module = moduleNumber, program = programNumber });
                 if (count>0)
                 {
                     return true;

@@ -4,7 +4,6 @@ using System.Text;
 using KVKK.Entity;
 using System.Collections.Generic;
 using KVKK.Lib.Extensions;
-using KVKK.Objects.Attributes;
 using KVKK.Objects.Domain;
 using KVKK.Objects.Domain.Permission;
 using KVKK.Objects.Enums;
@@ -271,7 +270,7 @@ namespace KVKK.Lib.SqlQueryGenerator
                 {
                     builder.AppendLine(" AND (O.AKTIF = 'E' OR SIC.CIKISTAR IS NULL)");
                 }
-                else if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Inactive)
+                else if (permissionFilter.EmployeeActiveStatus == EmployeeActiveStatusEnum.NotActive)
                 {
                     builder.AppendLine(" AND (O.AKTIF = 'H' OR SIC.CIKISTAR IS NOT NULL)");
                 }
@@ -368,7 +367,7 @@ namespace KVKK.Lib.SqlQueryGenerator
                 {
                     builder.AppendFormat(" AND OZ.AKTIF = '{0}'", "E");
                 }
-                else if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.Inactive)
+                else if (filter.EmployeeActiveStatus == EmployeeActiveStatusEnum.NotActive)
                 {
                     builder.AppendFormat(" AND OZ.AKTIF = '{0}'", "H");
                 }

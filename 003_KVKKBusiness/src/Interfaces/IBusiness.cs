@@ -1,0 +1,6 @@
+namespace KVKK.Business.Interfaces
+{
+    public interface IBusiness
+    {
+    }
+}
