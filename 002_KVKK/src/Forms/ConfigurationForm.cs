@@ -102,7 +102,7 @@ namespace KVKK.Forms
                 // For any other data source the label keeps its previous value.
                 if (dataConnectionDialog.SelectedDataSource == DataSource.SqlDataSource)
                 {
-                    databaseTypeRadLabel.Text = ((int)DatabaseTypeEnum.MSSql).ToString();
+                    databaseTypeRadLabel.Text = ((int)DatabaseTypeEnum.SqlServer).ToString();
                 }
                 else if (dataConnectionDialog.SelectedDataSource == DataSource.OracleDataSource)
                 {

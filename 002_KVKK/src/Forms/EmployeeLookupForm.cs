@@ -21,7 +21,7 @@ namespace KVKK.Forms
 
         #region Initialization
 
-        public EmployeeLookupForm(LookupSenderTypeEnum senderType = LookupSenderTypeEnum.Personel)
+        public EmployeeLookupForm(LookupSenderTypeEnum senderType = LookupSenderTypeEnum.PersonalDataManagement)
         {
             InitializeComponent();
             _employeeBusiness = new EmployeeBusiness();
@@ -84,7 +84,7 @@ namespace KVKK.Forms
                 var employee = (EmployeeLookupDTO)radGridEmployeeSelectionRecord.Rows[rowIndex].DataBoundItem;
                 // The form must be shown with MainForm as its owner.
                 var mainForm = this.Owner as MainForm;
-                if (_lookupSender == LookupSenderTypeEnum.Personel)
+                if (_lookupSender == LookupSenderTypeEnum.PersonalDataManagement)
                 {
                     // Find searches child controls recursively by name, so the target control's
                     // Name must equal its type name.
