@@ -5,7 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 
-dotnet build KVKK.sln -nologo -v quiet
+dotnet build KVKK.slnx -nologo -v quiet
 
 PORT=14331
 DATA=$(mktemp -d)
