@@ -32,11 +32,8 @@ namespace KVKK.Tests
     public class JobTests
     {
         // Sample employees; each test that changes data keeps to its own.
-        const string ConsentEmployee = "EMPLOYEE1";
-        const string PanelEmployee = "EMPLOYEE2";
-        const string AnonymisedEmployee = "EMPLOYEE3";
-        const string ListEmployee = "EMPLOYEE4";
-        const string LeftEmployee = "EMPLOYEE5";
+        const string ConsentEmployee = "00001";
+        const string OtherEmployee = "00004";
 
         readonly PermissionBusiness _permissionBusiness = new PermissionBusiness();
 
@@ -96,7 +93,7 @@ namespace KVKK.Tests
             var all = employeeBusiness.GetAll();
             Assert.All(all, e => Assert.False(string.IsNullOrEmpty(e.EmployeeNameSurname)));
             Assert.Equal(ConsentEmployee, employeeBusiness.GetById(ConsentEmployee).EmployeeId);
-            Assert.Equal(new[] { ListEmployee, ConsentEmployee }, employeeBusiness.GetByIdList(new[] { ListEmployee, ConsentEmployee }).Select(e => e.EmployeeId));
+            Assert.Equal(new[] { OtherEmployee, ConsentEmployee }, employeeBusiness.GetByIdList(new[] { OtherEmployee, ConsentEmployee }).Select(e => e.EmployeeId));
 
             var mainForm = new MainForm();
             mainForm.Show();
@@ -145,19 +142,19 @@ namespace KVKK.Tests
         [Fact]
         public void ConsentsOfOneEmployeeAreSavedUpdatedDeletedAndLogged()
         {
-            var permission = new PermissionDTO { EmployeeId = ConsentEmployee, ModelId = 2, PersonalDataPermission = true, PermissionStartDate = new DateTime(2021, 1, 1), PermissionEndDate = new DateTime(2030, 1, 1), Description = "ilk" };
+            var permission = new PermissionDTO { EmployeeId = ConsentEmployee, ModelId = 5, PersonalDataPermission = true, PermissionStartDate = new DateTime(2021, 1, 1), PermissionEndDate = new DateTime(2030, 1, 1), Description = "ilk" };
             _permissionBusiness.SaveOrUpdate(permission);
-            _permissionBusiness.SaveOrUpdate(new PermissionDTO { EmployeeId = ConsentEmployee, ModelId = 2, PermissionStartDate = new DateTime(2022, 1, 1), PermissionEndDate = new DateTime(2031, 1, 1), Description = "ikinci" });
+            _permissionBusiness.SaveOrUpdate(new PermissionDTO { EmployeeId = ConsentEmployee, ModelId = 5, PermissionStartDate = new DateTime(2022, 1, 1), PermissionEndDate = new DateTime(2031, 1, 1), Description = "ikinci" });
 
-            var stored = _permissionBusiness.Get(ConsentEmployee, 2);
-            Assert.Equal(new object[] { permission.Id, new DateTime(2022, 1, 1), new DateTime(2031, 1, 1), "ikinci", "kvkk", "kvkk", "Adı" },
+            var stored = _permissionBusiness.Get(ConsentEmployee, 5);
+            Assert.Equal(new object[] { permission.Id, new DateTime(2022, 1, 1), new DateTime(2031, 1, 1), "ikinci", "kvkk", "kvkk", "Görev" },
                 new object[] { stored.Id, stored.PermissionStartDate, stored.PermissionEndDate, stored.Description, stored.InsertUser, stored.UpdateUser, _permissionBusiness.GetByEmployeeId(ConsentEmployee).Single().ColumnNameDisplay });
             Assert.NotNull(stored.InsertDate);
             Assert.Contains(_permissionBusiness.GetAll(), p => p.Id == stored.Id);
-            Assert.True(_permissionBusiness.GetAddPermissionGridList(ConsentEmployee).Single(p => p.ModelId == 2).HasPermission);
+            Assert.True(_permissionBusiness.GetAddPermissionGridList(ConsentEmployee).Single(p => p.ModelId == 5).HasPermission);
 
             _permissionBusiness.Delete(stored);
-            Assert.False(_permissionBusiness.Exists(ConsentEmployee, 2));
+            Assert.False(_permissionBusiness.Exists(ConsentEmployee, 5));
             Assert.Equal(new[] { "EKLEME", "GUNCELLEME", "SILME" }, Query<string>("SELECT ISLEM FROM KVKK_IZINKAYITLARILOG WHERE IZINID = @Id ORDER BY ID", new { stored.Id }));
             Assert.Equal(new[] { "kvkk" }, Query<string>("SELECT DISTINCT ISLEMYAPAN FROM KVKK_IZINKAYITLARILOG WHERE IZINID = @Id", new { stored.Id }));
         }

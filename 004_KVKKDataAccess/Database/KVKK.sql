@@ -1,0 +1,81 @@
+-- KVKK's own tables and views, created in the payroll database (after its TBL* tables).
+-- Columns follow the [Column] names of the entities in 006_KVKKEntity.
+
+-- SettingsEntity: one row, the product type and whether the payroll integration is on.
+CREATE TABLE KVKK_AYARLAR (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
+    URUNTIPI INT NOT NULL,
+    ENTEGRELIMI BIT NOT NULL
+)
+GO
+
+-- AnonymousDefinitionEntity: the masks for text, numeric and date columns.
+CREATE TABLE KVKK_ANONIMTANIMLAR (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
+    MASKEMETIN NVARCHAR(100),
+    MASKESAYISAL INT NOT NULL,
+    MASKETARIH DATETIME NOT NULL
+)
+GO
+INSERT INTO KVKK_ANONIMTANIMLAR (MASKEMETIN, MASKESAYISAL, MASKETARIH) VALUES (N'*****', 0, '1900-01-01')
+GO
+
+-- FileEntity: the consent documents of an employee.
+CREATE TABLE KVKK_DOSYALAR (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
+    OZLUKID NVARCHAR(20) NOT NULL,
+    DOSYAADI NVARCHAR(255),
+    DOSYAICERIGI VARBINARY(MAX),
+    DOSYAUZANTISI NVARCHAR(20),
+    ISLEMTARIHI DATETIME
+)
+GO
+
+-- PermissionLogEntity: every insert, update, delete and anonymisation of a consent.
+CREATE TABLE KVKK_IZINKAYITLARILOG (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
+    OZLUKID NVARCHAR(20),
+    IZINID INT,
+    MODELID INT,
+    ISLEM NVARCHAR(50),
+    ISLEMYAPAN NVARCHAR(100),
+    ISLEMTARIHI DATETIME
+)
+GO
+
+-- PermissionEntity: the consents. A table under the view's name, as the program inserts into
+-- and updates it.
+CREATE TABLE KVKK_VIEW_IZINKAYITLARI (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
+    OZLUKID NVARCHAR(20) NOT NULL,
+    MODELID INT NOT NULL,
+    KATEGORIID INT,
+    KISISELVERIIZNI BIT NOT NULL,
+    IZINBASTAR DATETIME NOT NULL,
+    IZINBITTAR DATETIME NOT NULL,
+    IZINIPTALTAR DATETIME,
+    ACIKLAMA NVARCHAR(500),
+    ANONIMLESTIMI BIT NOT NULL,
+    ANONIMLESMETARIHI DATETIME,
+    KAYITYAPAN NVARCHAR(100),
+    KAYITTARIHI DATETIME,
+    GUNCELLEMEYAPAN NVARCHAR(100),
+    GUNCELLEMETARIHI DATETIME,
+    ANONIMLESTIREN NVARCHAR(100)
+)
+GO
+
+-- EmployeeLookupEntity: one row per employee, from the registry row with the latest entry date.
+CREATE VIEW KVKK_VIEW_OZLUK_REHBER
+AS
+SELECT  O.OZLUKID,
+        S.ISYERI,
+        S.SICILNO,
+        O.ADI + ' ' + O.SOYADI AS ADISOYADI,
+        S.GIRISTAR,
+        S.CIKISTAR,
+        CAST(CASE WHEN O.AKTIF = 'E' THEN 1 ELSE 0 END AS BIT) AS AKTIF
+FROM    TBLOZLUK O
+        INNER JOIN TBLSICIL S ON S.OZLUKID = O.OZLUKID
+WHERE   NOT EXISTS (SELECT 1 FROM TBLSICIL S2 WHERE S2.OZLUKID = S.OZLUKID AND S2.GIRISTAR > S.GIRISTAR)
+GO
