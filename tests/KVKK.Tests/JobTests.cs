@@ -148,7 +148,7 @@ namespace KVKK.Tests
 
             var stored = _permissionBusiness.Get(ConsentEmployee, 5);
             Assert.Equal(new object[] { permission.Id, new DateTime(2022, 1, 1), new DateTime(2031, 1, 1), "ikinci", "kvkk", "kvkk", "Görev" },
-                new object[] { stored.Id, stored.PermissionStartDate, stored.PermissionEndDate, stored.Description, stored.InsertUser, stored.UpdateUser, _permissionBusiness.GetByEmployeeId(ConsentEmployee).Single().ColumnNameDisplay });
+                new object[] { stored.Id, stored.PermissionStartDate, stored.PermissionEndDate, stored.Description, stored.InsertUser, stored.UpdateUser, _permissionBusiness.GetByEmployeeId(ConsentEmployee).Single(p => p.ModelId == 5).ColumnNameDisplay });
             Assert.NotNull(stored.InsertDate);
             Assert.Contains(_permissionBusiness.GetAll(), p => p.Id == stored.Id);
             Assert.True(_permissionBusiness.GetAddPermissionGridList(ConsentEmployee).Single(p => p.ModelId == 5).HasPermission);

@@ -82,7 +82,7 @@ namespace KVKK.Tests
             if (gridClause == null)
             {
                 Assert.DoesNotContain("AKTIF =", builder.ToString());
-                Assert.DoesNotContain("OZ.AKTIF = '", employeeQuery);
+                Assert.DoesNotContain("AND OZ.AKTIF", employeeQuery);
             }
             else
             {
