@@ -1,6 +1,7 @@
 using KVKK.Lib.Configuration;
 using KVKK.Localization;
 using System.Configuration;
+using System.Reflection;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
@@ -14,6 +15,11 @@ namespace KVKK.Configuration
         /// </summary>
         public static void Configure()
         {
+            // Mono's ConfigurationManager.RefreshSection keeps its cached configuration; dropping
+            // it lets the values that the configuration screen has just saved be read.
+            var configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)?.GetValue(null);
+            configSystem?.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(configSystem, null);
+
             int databaseType;
             int.TryParse(ConfigurationManager.AppSettings["databaseType"], out databaseType);
             AppConfiguration.DatabaseTypeInternal = databaseType;

@@ -120,13 +120,13 @@ namespace KVKK.Forms
             // 
             this.firmRadDropDownList.Location = new System.Drawing.Point(70, 42);
             this.firmRadDropDownList.Name = "firmRadDropDownList";
-            this.firmRadDropDownList.Size = new System.Drawing.Size(200, 20);
+            this.firmRadDropDownList.Size = new System.Drawing.Size(180, 20);
             this.firmRadDropDownList.TabIndex = 4;
             this.firmRadDropDownList.SelectedValueChanged += new System.EventHandler(this.firmRadDropDownList_SelectedValueChanged);
             // 
             // companyRadLabel
             // 
-            this.companyRadLabel.Location = new System.Drawing.Point(290, 44);
+            this.companyRadLabel.Location = new System.Drawing.Point(262, 44);
             this.companyRadLabel.Name = "companyRadLabel";
             this.companyRadLabel.Size = new System.Drawing.Size(50, 18);
             this.companyRadLabel.TabIndex = 5;
@@ -134,14 +134,14 @@ namespace KVKK.Forms
             // 
             // companyRadDropDownList
             // 
-            this.companyRadDropDownList.Location = new System.Drawing.Point(345, 42);
+            this.companyRadDropDownList.Location = new System.Drawing.Point(310, 42);
             this.companyRadDropDownList.Name = "companyRadDropDownList";
-            this.companyRadDropDownList.Size = new System.Drawing.Size(200, 20);
+            this.companyRadDropDownList.Size = new System.Drawing.Size(180, 20);
             this.companyRadDropDownList.TabIndex = 6;
             // 
             // anonymousStatusRadLabel
             // 
-            this.anonymousStatusRadLabel.Location = new System.Drawing.Point(565, 44);
+            this.anonymousStatusRadLabel.Location = new System.Drawing.Point(500, 44);
             this.anonymousStatusRadLabel.Name = "anonymousStatusRadLabel";
             this.anonymousStatusRadLabel.Size = new System.Drawing.Size(95, 18);
             this.anonymousStatusRadLabel.TabIndex = 7;
@@ -149,113 +149,113 @@ namespace KVKK.Forms
             // 
             // anonymousStatusRadDropDownList
             // 
-            this.anonymousStatusRadDropDownList.Location = new System.Drawing.Point(665, 42);
+            this.anonymousStatusRadDropDownList.Location = new System.Drawing.Point(590, 42);
             this.anonymousStatusRadDropDownList.Name = "anonymousStatusRadDropDownList";
-            this.anonymousStatusRadDropDownList.Size = new System.Drawing.Size(170, 20);
+            this.anonymousStatusRadDropDownList.Size = new System.Drawing.Size(150, 20);
             this.anonymousStatusRadDropDownList.TabIndex = 8;
             // 
             // permissionEndDateRadLabel
             // 
             this.permissionEndDateRadLabel.Location = new System.Drawing.Point(8, 76);
             this.permissionEndDateRadLabel.Name = "permissionEndDateRadLabel";
-            this.permissionEndDateRadLabel.Size = new System.Drawing.Size(130, 18);
+            this.permissionEndDateRadLabel.Size = new System.Drawing.Size(120, 18);
             this.permissionEndDateRadLabel.TabIndex = 9;
             this.permissionEndDateRadLabel.Text = "İzin Bitiş Tarihi";
             // 
             // permissionEndDateBeginRadDateTimePicker
             // 
-            this.permissionEndDateBeginRadDateTimePicker.Location = new System.Drawing.Point(143, 74);
+            this.permissionEndDateBeginRadDateTimePicker.Location = new System.Drawing.Point(133, 74);
             this.permissionEndDateBeginRadDateTimePicker.Name = "permissionEndDateBeginRadDateTimePicker";
-            this.permissionEndDateBeginRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
+            this.permissionEndDateBeginRadDateTimePicker.Size = new System.Drawing.Size(115, 20);
             this.permissionEndDateBeginRadDateTimePicker.TabIndex = 10;
             // 
             // permissionEndDateEndRadDateTimePicker
             // 
-            this.permissionEndDateEndRadDateTimePicker.Location = new System.Drawing.Point(278, 74);
+            this.permissionEndDateEndRadDateTimePicker.Location = new System.Drawing.Point(253, 74);
             this.permissionEndDateEndRadDateTimePicker.Name = "permissionEndDateEndRadDateTimePicker";
-            this.permissionEndDateEndRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
+            this.permissionEndDateEndRadDateTimePicker.Size = new System.Drawing.Size(115, 20);
             this.permissionEndDateEndRadDateTimePicker.TabIndex = 11;
             // 
             // permissionCancelDateRadLabel
             // 
-            this.permissionCancelDateRadLabel.Location = new System.Drawing.Point(420, 76);
+            this.permissionCancelDateRadLabel.Location = new System.Drawing.Point(380, 76);
             this.permissionCancelDateRadLabel.Name = "permissionCancelDateRadLabel";
-            this.permissionCancelDateRadLabel.Size = new System.Drawing.Size(130, 18);
+            this.permissionCancelDateRadLabel.Size = new System.Drawing.Size(120, 18);
             this.permissionCancelDateRadLabel.TabIndex = 12;
             this.permissionCancelDateRadLabel.Text = "İzin İptal Tarihi";
             // 
             // permissionCancelDateBeginRadDateTimePicker
             // 
-            this.permissionCancelDateBeginRadDateTimePicker.Location = new System.Drawing.Point(555, 74);
+            this.permissionCancelDateBeginRadDateTimePicker.Location = new System.Drawing.Point(505, 74);
             this.permissionCancelDateBeginRadDateTimePicker.Name = "permissionCancelDateBeginRadDateTimePicker";
-            this.permissionCancelDateBeginRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
+            this.permissionCancelDateBeginRadDateTimePicker.Size = new System.Drawing.Size(115, 20);
             this.permissionCancelDateBeginRadDateTimePicker.TabIndex = 13;
             // 
             // permissionCancelDateEndRadDateTimePicker
             // 
-            this.permissionCancelDateEndRadDateTimePicker.Location = new System.Drawing.Point(690, 74);
+            this.permissionCancelDateEndRadDateTimePicker.Location = new System.Drawing.Point(625, 74);
             this.permissionCancelDateEndRadDateTimePicker.Name = "permissionCancelDateEndRadDateTimePicker";
-            this.permissionCancelDateEndRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
+            this.permissionCancelDateEndRadDateTimePicker.Size = new System.Drawing.Size(115, 20);
             this.permissionCancelDateEndRadDateTimePicker.TabIndex = 14;
             // 
             // anonymousDateRadLabel
             // 
             this.anonymousDateRadLabel.Location = new System.Drawing.Point(8, 106);
             this.anonymousDateRadLabel.Name = "anonymousDateRadLabel";
-            this.anonymousDateRadLabel.Size = new System.Drawing.Size(130, 18);
+            this.anonymousDateRadLabel.Size = new System.Drawing.Size(120, 18);
             this.anonymousDateRadLabel.TabIndex = 15;
             this.anonymousDateRadLabel.Text = "Anonimleştirme Tarihi";
             // 
             // anonymousDateBeginRadDateTimePicker
             // 
-            this.anonymousDateBeginRadDateTimePicker.Location = new System.Drawing.Point(143, 104);
+            this.anonymousDateBeginRadDateTimePicker.Location = new System.Drawing.Point(133, 104);
             this.anonymousDateBeginRadDateTimePicker.Name = "anonymousDateBeginRadDateTimePicker";
-            this.anonymousDateBeginRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
+            this.anonymousDateBeginRadDateTimePicker.Size = new System.Drawing.Size(115, 20);
             this.anonymousDateBeginRadDateTimePicker.TabIndex = 16;
             // 
             // anonymousDateEndRadDateTimePicker
             // 
-            this.anonymousDateEndRadDateTimePicker.Location = new System.Drawing.Point(278, 104);
+            this.anonymousDateEndRadDateTimePicker.Location = new System.Drawing.Point(253, 104);
             this.anonymousDateEndRadDateTimePicker.Name = "anonymousDateEndRadDateTimePicker";
-            this.anonymousDateEndRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
+            this.anonymousDateEndRadDateTimePicker.Size = new System.Drawing.Size(115, 20);
             this.anonymousDateEndRadDateTimePicker.TabIndex = 17;
             // 
             // jobQuitDateRadLabel
             // 
-            this.jobQuitDateRadLabel.Location = new System.Drawing.Point(420, 106);
+            this.jobQuitDateRadLabel.Location = new System.Drawing.Point(380, 106);
             this.jobQuitDateRadLabel.Name = "jobQuitDateRadLabel";
-            this.jobQuitDateRadLabel.Size = new System.Drawing.Size(130, 18);
+            this.jobQuitDateRadLabel.Size = new System.Drawing.Size(120, 18);
             this.jobQuitDateRadLabel.TabIndex = 18;
             this.jobQuitDateRadLabel.Text = "İşten Çıkış Tarihi";
             // 
             // jobQuitDateBeginRadDateTimePicker
             // 
-            this.jobQuitDateBeginRadDateTimePicker.Location = new System.Drawing.Point(555, 104);
+            this.jobQuitDateBeginRadDateTimePicker.Location = new System.Drawing.Point(505, 104);
             this.jobQuitDateBeginRadDateTimePicker.Name = "jobQuitDateBeginRadDateTimePicker";
-            this.jobQuitDateBeginRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
+            this.jobQuitDateBeginRadDateTimePicker.Size = new System.Drawing.Size(115, 20);
             this.jobQuitDateBeginRadDateTimePicker.TabIndex = 19;
             // 
             // jobQuitDateEndRadDateTimePicker
             // 
-            this.jobQuitDateEndRadDateTimePicker.Location = new System.Drawing.Point(690, 104);
+            this.jobQuitDateEndRadDateTimePicker.Location = new System.Drawing.Point(625, 104);
             this.jobQuitDateEndRadDateTimePicker.Name = "jobQuitDateEndRadDateTimePicker";
-            this.jobQuitDateEndRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
+            this.jobQuitDateEndRadDateTimePicker.Size = new System.Drawing.Size(115, 20);
             this.jobQuitDateEndRadDateTimePicker.TabIndex = 20;
             // 
             // listRadButton
             // 
-            this.listRadButton.Location = new System.Drawing.Point(850, 102);
+            this.listRadButton.Location = new System.Drawing.Point(750, 102);
             this.listRadButton.Name = "listRadButton";
-            this.listRadButton.Size = new System.Drawing.Size(110, 24);
+            this.listRadButton.Size = new System.Drawing.Size(100, 24);
             this.listRadButton.TabIndex = 21;
             this.listRadButton.Text = "Listele";
             this.listRadButton.Click += new System.EventHandler(this.listRadButton_Click);
             // 
             // anonymizeRadButton
             // 
-            this.anonymizeRadButton.Location = new System.Drawing.Point(965, 102);
+            this.anonymizeRadButton.Location = new System.Drawing.Point(855, 102);
             this.anonymizeRadButton.Name = "anonymizeRadButton";
-            this.anonymizeRadButton.Size = new System.Drawing.Size(110, 24);
+            this.anonymizeRadButton.Size = new System.Drawing.Size(100, 24);
             this.anonymizeRadButton.TabIndex = 22;
             this.anonymizeRadButton.Text = "Anonimleştir";
             this.anonymizeRadButton.Click += new System.EventHandler(this.anonymizeRadButton_Click);
@@ -263,7 +263,7 @@ namespace KVKK.Forms
             // exportExcelRadButton
             // 
             this.exportExcelRadButton.Image = global::KVKK.Properties.Resources.ExcelLogo;
-            this.exportExcelRadButton.Location = new System.Drawing.Point(1080, 102);
+            this.exportExcelRadButton.Location = new System.Drawing.Point(960, 102);
             this.exportExcelRadButton.Name = "exportExcelRadButton";
             this.exportExcelRadButton.Size = new System.Drawing.Size(90, 24);
             this.exportExcelRadButton.TabIndex = 23;
@@ -286,13 +286,12 @@ namespace KVKK.Forms
             this.permissionAnonymRadGridView.MasterTemplate.ViewDefinition = tableViewDefinition1;
             this.permissionAnonymRadGridView.MultiSelect = true;
             this.permissionAnonymRadGridView.Name = "permissionAnonymRadGridView";
-            this.permissionAnonymRadGridView.Size = new System.Drawing.Size(1216, 376);
+            this.permissionAnonymRadGridView.Size = new System.Drawing.Size(1048, 326);
             this.permissionAnonymRadGridView.TabIndex = 24;
             // 
             // AnonymizationUserControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.permissionAnonymRadGridView);
             this.Controls.Add(this.exportExcelRadButton);
             this.Controls.Add(this.anonymizeRadButton);
@@ -319,7 +318,7 @@ namespace KVKK.Forms
             this.Controls.Add(this.selectedEmployeeRadLabel);
             this.Controls.Add(this.selectEmployeeRadButton);
             this.Name = "AnonymizationUserControl";
-            this.Size = new System.Drawing.Size(1232, 520);
+            this.Size = new System.Drawing.Size(1064, 470);
             this.Load += new System.EventHandler(this.AnonymizationUserControl_Load);
             ((System.ComponentModel.ISupportInitialize)(this.selectEmployeeRadButton)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.selectedEmployeeRadLabel)).EndInit();

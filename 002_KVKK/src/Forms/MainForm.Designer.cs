@@ -37,7 +37,7 @@ namespace KVKK.Forms
             // 
             // configurationRadButton
             // 
-            this.configurationRadButton.Location = new System.Drawing.Point(1100, 8);
+            this.configurationRadButton.Location = new System.Drawing.Point(930, 8);
             this.configurationRadButton.Name = "configurationRadButton";
             this.configurationRadButton.Size = new System.Drawing.Size(140, 24);
             this.configurationRadButton.TabIndex = 0;
@@ -48,21 +48,21 @@ namespace KVKK.Forms
             // 
             this.personelDataManagementUserControl.Location = new System.Drawing.Point(8, 36);
             this.personelDataManagementUserControl.Name = "PersonelDataManagementUserControl";
-            this.personelDataManagementUserControl.Size = new System.Drawing.Size(1232, 390);
+            this.personelDataManagementUserControl.Size = new System.Drawing.Size(1064, 370);
             this.personelDataManagementUserControl.TabIndex = 1;
             // 
             // anonymizationUserControl
             // 
-            this.anonymizationUserControl.Location = new System.Drawing.Point(8, 430);
+            this.anonymizationUserControl.Location = new System.Drawing.Point(8, 410);
             this.anonymizationUserControl.Name = "AnonymizationUserControl";
-            this.anonymizationUserControl.Size = new System.Drawing.Size(1232, 520);
+            this.anonymizationUserControl.Size = new System.Drawing.Size(1064, 470);
             this.anonymizationUserControl.TabIndex = 2;
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1250, 960);
+            this.ClientSize = new System.Drawing.Size(1080, 880);
             this.Controls.Add(this.anonymizationUserControl);
             this.Controls.Add(this.personelDataManagementUserControl);
             this.Controls.Add(this.configurationRadButton);

@@ -96,12 +96,12 @@ namespace KVKK.Forms
             this.permissionRadGridView.MasterTemplate.EnableGrouping = false;
             this.permissionRadGridView.MasterTemplate.ViewDefinition = tableViewDefinition1;
             this.permissionRadGridView.Name = "permissionRadGridView";
-            this.permissionRadGridView.Size = new System.Drawing.Size(700, 340);
+            this.permissionRadGridView.Size = new System.Drawing.Size(560, 320);
             this.permissionRadGridView.TabIndex = 2;
             // 
             // permissionStartDateRadLabel
             // 
-            this.permissionStartDateRadLabel.Location = new System.Drawing.Point(720, 42);
+            this.permissionStartDateRadLabel.Location = new System.Drawing.Point(575, 42);
             this.permissionStartDateRadLabel.Name = "permissionStartDateRadLabel";
             this.permissionStartDateRadLabel.Size = new System.Drawing.Size(100, 18);
             this.permissionStartDateRadLabel.TabIndex = 3;
@@ -109,14 +109,14 @@ namespace KVKK.Forms
             // 
             // permissionStartDateRadDateTimePicker
             // 
-            this.permissionStartDateRadDateTimePicker.Location = new System.Drawing.Point(825, 40);
+            this.permissionStartDateRadDateTimePicker.Location = new System.Drawing.Point(680, 40);
             this.permissionStartDateRadDateTimePicker.Name = "permissionStartDateRadDateTimePicker";
-            this.permissionStartDateRadDateTimePicker.Size = new System.Drawing.Size(140, 20);
+            this.permissionStartDateRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
             this.permissionStartDateRadDateTimePicker.TabIndex = 4;
             // 
             // permissionEndDateRadLabel
             // 
-            this.permissionEndDateRadLabel.Location = new System.Drawing.Point(720, 72);
+            this.permissionEndDateRadLabel.Location = new System.Drawing.Point(575, 72);
             this.permissionEndDateRadLabel.Name = "permissionEndDateRadLabel";
             this.permissionEndDateRadLabel.Size = new System.Drawing.Size(100, 18);
             this.permissionEndDateRadLabel.TabIndex = 5;
@@ -124,14 +124,14 @@ namespace KVKK.Forms
             // 
             // permissionEndDateRadDateTimePicker
             // 
-            this.permissionEndDateRadDateTimePicker.Location = new System.Drawing.Point(825, 70);
+            this.permissionEndDateRadDateTimePicker.Location = new System.Drawing.Point(680, 70);
             this.permissionEndDateRadDateTimePicker.Name = "permissionEndDateRadDateTimePicker";
-            this.permissionEndDateRadDateTimePicker.Size = new System.Drawing.Size(140, 20);
+            this.permissionEndDateRadDateTimePicker.Size = new System.Drawing.Size(130, 20);
             this.permissionEndDateRadDateTimePicker.TabIndex = 6;
             // 
             // descriptionRadLabel
             // 
-            this.descriptionRadLabel.Location = new System.Drawing.Point(720, 102);
+            this.descriptionRadLabel.Location = new System.Drawing.Point(575, 102);
             this.descriptionRadLabel.Name = "descriptionRadLabel";
             this.descriptionRadLabel.Size = new System.Drawing.Size(100, 18);
             this.descriptionRadLabel.TabIndex = 7;
@@ -139,16 +139,16 @@ namespace KVKK.Forms
             // 
             // descriptionRadTextBox
             // 
-            this.descriptionRadTextBox.Location = new System.Drawing.Point(825, 100);
+            this.descriptionRadTextBox.Location = new System.Drawing.Point(680, 100);
             this.descriptionRadTextBox.Name = "descriptionRadTextBox";
-            this.descriptionRadTextBox.Size = new System.Drawing.Size(140, 20);
+            this.descriptionRadTextBox.Size = new System.Drawing.Size(130, 20);
             this.descriptionRadTextBox.TabIndex = 8;
             // 
             // savePermissionRadButton
             // 
-            this.savePermissionRadButton.Location = new System.Drawing.Point(825, 130);
+            this.savePermissionRadButton.Location = new System.Drawing.Point(680, 130);
             this.savePermissionRadButton.Name = "savePermissionRadButton";
-            this.savePermissionRadButton.Size = new System.Drawing.Size(140, 24);
+            this.savePermissionRadButton.Size = new System.Drawing.Size(130, 24);
             this.savePermissionRadButton.TabIndex = 9;
             this.savePermissionRadButton.Text = "Kaydet";
             this.savePermissionRadButton.Click += new System.EventHandler(this.savePermissionRadButton_Click);
@@ -156,16 +156,16 @@ namespace KVKK.Forms
             // exportExcelRadButton
             // 
             this.exportExcelRadButton.Image = global::KVKK.Properties.Resources.ExcelLogo;
-            this.exportExcelRadButton.Location = new System.Drawing.Point(720, 130);
+            this.exportExcelRadButton.Location = new System.Drawing.Point(575, 130);
             this.exportExcelRadButton.Name = "exportExcelRadButton";
-            this.exportExcelRadButton.Size = new System.Drawing.Size(90, 24);
+            this.exportExcelRadButton.Size = new System.Drawing.Size(95, 24);
             this.exportExcelRadButton.TabIndex = 10;
             this.exportExcelRadButton.Text = "Excel";
             this.exportExcelRadButton.Click += new System.EventHandler(this.exportExcelRadButton_Click);
             // 
             // fileRadGridView
             // 
-            this.fileRadGridView.Location = new System.Drawing.Point(985, 40);
+            this.fileRadGridView.Location = new System.Drawing.Point(825, 40);
             // 
             // 
             // 
@@ -177,23 +177,23 @@ namespace KVKK.Forms
             this.fileRadGridView.MasterTemplate.EnableGrouping = false;
             this.fileRadGridView.MasterTemplate.ViewDefinition = tableViewDefinition2;
             this.fileRadGridView.Name = "fileRadGridView";
-            this.fileRadGridView.Size = new System.Drawing.Size(240, 300);
+            this.fileRadGridView.Size = new System.Drawing.Size(232, 280);
             this.fileRadGridView.TabIndex = 11;
             // 
             // addFileRadButton
             // 
-            this.addFileRadButton.Location = new System.Drawing.Point(985, 350);
+            this.addFileRadButton.Location = new System.Drawing.Point(825, 330);
             this.addFileRadButton.Name = "addFileRadButton";
-            this.addFileRadButton.Size = new System.Drawing.Size(90, 24);
+            this.addFileRadButton.Size = new System.Drawing.Size(85, 24);
             this.addFileRadButton.TabIndex = 12;
             this.addFileRadButton.Text = "Dosya Ekle";
             this.addFileRadButton.Click += new System.EventHandler(this.addFileRadButton_Click);
             // 
             // downloadFileRadButton
             // 
-            this.downloadFileRadButton.Location = new System.Drawing.Point(1080, 350);
+            this.downloadFileRadButton.Location = new System.Drawing.Point(915, 330);
             this.downloadFileRadButton.Name = "downloadFileRadButton";
-            this.downloadFileRadButton.Size = new System.Drawing.Size(70, 24);
+            this.downloadFileRadButton.Size = new System.Drawing.Size(65, 24);
             this.downloadFileRadButton.TabIndex = 13;
             this.downloadFileRadButton.Text = "İndir";
             this.downloadFileRadButton.Click += new System.EventHandler(this.downloadFileRadButton_Click);
@@ -201,17 +201,16 @@ namespace KVKK.Forms
             // deleteFileRadButton
             // 
             this.deleteFileRadButton.Image = global::KVKK.Properties.Resources.TrashCan;
-            this.deleteFileRadButton.Location = new System.Drawing.Point(1155, 350);
+            this.deleteFileRadButton.Location = new System.Drawing.Point(985, 330);
             this.deleteFileRadButton.Name = "deleteFileRadButton";
-            this.deleteFileRadButton.Size = new System.Drawing.Size(70, 24);
+            this.deleteFileRadButton.Size = new System.Drawing.Size(72, 24);
             this.deleteFileRadButton.TabIndex = 14;
             this.deleteFileRadButton.Text = "Sil";
             this.deleteFileRadButton.Click += new System.EventHandler(this.deleteFileRadButton_Click);
             // 
             // PersonelDataManagementUserControl
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.deleteFileRadButton);
             this.Controls.Add(this.downloadFileRadButton);
             this.Controls.Add(this.addFileRadButton);
@@ -228,7 +227,7 @@ namespace KVKK.Forms
             this.Controls.Add(this.selectedEmployeeRadLabel);
             this.Controls.Add(this.selectEmployeeRadButton);
             this.Name = "PersonelDataManagementUserControl";
-            this.Size = new System.Drawing.Size(1232, 390);
+            this.Size = new System.Drawing.Size(1064, 370);
             ((System.ComponentModel.ISupportInitialize)(this.selectEmployeeRadButton)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.selectedEmployeeRadLabel)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.permissionRadGridView.MasterTemplate)).EndInit();
