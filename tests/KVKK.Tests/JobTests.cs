@@ -40,10 +40,8 @@ namespace KVKK.Tests
         [Fact]
         public void ConfigurationScreenSavesOnlyAWorkingConnection()
         {
-            string programFiles = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
-            Directory.CreateDirectory(Path.Combine(programFiles, "Contoso", "KVKK"));
-            Environment.SetEnvironmentVariable("PROGRAMFILES(X86)", programFiles);
-            string settingsXml = Path.Combine(programFiles, "Contoso", "KVKK", "KVKKSetupSettings.xml");
+            string settingsXml = Path.Combine(ProgramFiles, "Contoso", "KVKK", "KVKKSetupSettings.xml");
+            File.Delete(settingsXml);
             string connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["kvkk"].ConnectionString;
 
             var form = new ConfigurationForm(false);
@@ -84,6 +82,33 @@ namespace KVKK.Tests
             Assert.False(form.Visible);
             mainForm.Close();
             Assert.True(form.IsDisposed);
+        }
+
+        [Fact]
+        public void MainScreenReconfigures()
+        {
+            var mainForm = new MainForm();
+            mainForm.Show();
+            int settingsId = new SettingsBusiness().GetFirst().Id;
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var form = Application.OpenForms.OfType<ConfigurationForm>().FirstOrDefault(f => f.Visible);
+                    if (form != null)
+                    {
+                        timer.Stop();
+                        Field<RadButton>(form, "saveConfigRadButton").PerformClick();
+                    }
+                };
+                timer.Start();
+                Field<RadButton>(mainForm, "configurationRadButton").PerformClick();
+            }
+
+            Assert.DoesNotContain(Application.OpenForms.OfType<ConfigurationForm>(), f => f.Visible);
+            Assert.NotEqual(settingsId, new SettingsBusiness().GetFirst().Id);
+            Assert.True(mainForm.Visible);
+            mainForm.Close();
         }
 
         [Fact]

@@ -12,6 +12,7 @@ using KVKK.Objects.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -27,6 +28,10 @@ namespace KVKK.Tests
     {
         public ProgramFixture()
         {
+            ProgramFiles = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(Path.Combine(ProgramFiles, "Contoso", "KVKK"));
+            Environment.SetEnvironmentVariable("PROGRAMFILES(X86)", ProgramFiles);
+
             AppConfigurator.Configure();
             Assert.True(DALConfigurator.Configure());
             DIConfigurator.Configure();
@@ -39,6 +44,11 @@ namespace KVKK.Tests
             ModelConfigurator.Init(SettingsHelper.ProductType);
             Assert.True(new LoginBusiness().DoLogin("kvkk", "Kvkk.123"));
         }
+
+        /// <summary>
+        /// Where ConfigurationHelper writes the setup settings.
+        /// </summary>
+        public static string ProgramFiles { get; private set; }
 
         public static IList<T> Query<T>(string sql, object param = null)
         {
