@@ -30,9 +30,9 @@ namespace KVKK.Tests
             Assert.Equal("SELECT * FROM [KVKK_IZINKAYITLARILOG] WHERE ID = @Id", _generator.GenerateGetQuery<PermissionLogEntity>());
             Assert.Equal("INSERT INTO [KVKK_IZINKAYITLARILOG] (OZLUKID, IZINID, MODELID, ISLEM, ISLEMYAPAN, ISLEMTARIHI) VALUES (@EmployeeId, @PermissionId, @ModelId, @Operation, @InsertUser, @InsertDate);SELECT CAST(SCOPE_IDENTITY() as int)",
                 _generator.GenerateInsertQuery(log));
-            Assert.Equal("UPDATE [KVKK_IZINKAYITLARILOG] SET OZLUKID = @EmployeeId, IZINID = @PermissionId, MODELID = @ModelId, ISLEM = @Operation, ISLEMYAPAN = @InsertUser, ISLEMTARIHI = @InsertDate WHERE Id = @Id",
+            Assert.Equal("UPDATE [KVKK_IZINKAYITLARILOG] SET OZLUKID = @EmployeeId, IZINID = @PermissionId, MODELID = @ModelId, ISLEM = @Operation, ISLEMYAPAN = @InsertUser, ISLEMTARIHI = @InsertDate WHERE ID = @Id",
                 _generator.GenerateUpdateQuery(log));
-            Assert.Equal("DELETE FROM [KVKK_IZINKAYITLARILOG] WHERE Id = @Id", _generator.GenerateDeleteQuery(log));
+            Assert.Equal("DELETE FROM [KVKK_IZINKAYITLARILOG] WHERE ID = @Id", _generator.GenerateDeleteQuery(log));
             Assert.Equal("SELECT * FROM [KVKK_IZINKAYITLARILOG] WHERE OZLUKID = 'O''1'", _generator.GenerateGetByExpressionQuery<PermissionLogEntity>(x => x.EmployeeId == log.EmployeeId));
 
             Assert.Equal(new[] { "EmployeeId", "PermissionId", "ModelId", "Operation", "InsertUser", "InsertDate", "Id" }, _generator.GenerateUpdateQueryParameters(log).ParameterNames);

@@ -71,7 +71,7 @@ namespace KVKK.Lib.SqlQueryGenerator
             var tableName = GetTableName(entity.GetType());
             var updateValues = GetUpdateValues(entity);
             
-            return $"UPDATE [{tableName}] SET {updateValues} WHERE {keyProperty.Name} = @{keyProperty.Name}";
+            return $"UPDATE [{tableName}] SET {updateValues} WHERE {GetColumnName(keyProperty)} = @{keyProperty.Name}";
         }
         public override string GenerateDeleteQuery(KVKKEntity entity)
         {
@@ -84,7 +84,7 @@ namespace KVKK.Lib.SqlQueryGenerator
 
             var tableName = GetTableName(type);
 
-            return $"DELETE FROM [{tableName}] WHERE {keyProperty.Name} = @{keyProperty.Name}";
+            return $"DELETE FROM [{tableName}] WHERE {GetColumnName(keyProperty)} = @{keyProperty.Name}";
         }
 
         public override string GenerateDeleteAllQuery(KVKKEntity entity)
