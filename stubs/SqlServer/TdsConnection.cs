@@ -1,18 +1,19 @@
 // Stand-in for Microsoft SQL Server used for local runs and tests: it speaks TDS and hands SQL to
 // SQLite. This file serves one client connection: packets, PRELOGIN, LOGIN7, SQL batches,
-// sp_executesql RPCs and attention, and writes the result tokens.
+// sp_executesql RPCs, transaction manager requests and attention, and writes the result tokens.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 
 namespace SqlServerStandIn
 {
     public sealed class TdsConnection
     {
-        const byte PacketBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketLogin = 16, PacketPrelogin = 18;
+        const byte PacketBatch = 1, PacketRpc = 3, PacketReply = 4, PacketAttention = 6, PacketTransaction = 14, PacketLogin = 16, PacketPrelogin = 18;
         const ushort DoneFinal = 0, DoneMore = 1, DoneError = 2, DoneCount = 0x10, DoneAttention = 0x20;
         static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 }; // SQL_Latin1_General_CP1_CI_AS
         static readonly DateTime BaseDate = new DateTime(1900, 1, 1);
@@ -23,6 +24,7 @@ namespace SqlServerStandIn
         readonly string _user, _password;
         int _packetSize = 4096;
         byte _packetId;
+        bool _transaction;
 
         public TdsConnection(TcpClient client, Database db, string user, string password)
         {
@@ -49,6 +51,7 @@ namespace SqlServerStandIn
                         case PacketLogin: if (!Login(message)) return; break;
                         case PacketBatch: Send(Batch(message)); break;
                         case PacketRpc: Send(Rpc(message)); break;
+                        case PacketTransaction: Send(Transaction(message)); break;
                         case PacketAttention: Send(Done(0xFD, DoneAttention, 0, 0)); break;
                         default: Send(ErrorReply(0xFD, "Unsupported TDS packet type " + type + ".")); break;
                     }
@@ -56,7 +59,11 @@ namespace SqlServerStandIn
             }
             catch (IOException) { }
             catch (Exception e) { Console.Error.WriteLine("connection error: " + e); }
-            finally { _client.Close(); }
+            finally
+            {
+                if (_transaction) End("ROLLBACK");
+                _client.Close();
+            }
         }
 
         #region Packets
@@ -243,6 +250,52 @@ namespace SqlServerStandIn
             }
             if (sql == null) return ErrorReply(0xFE, "sp_executesql without a statement.");
             return Execute(sql, parameters, true);
+        }
+
+        /// <summary>
+        /// Transaction manager requests: begin, commit or roll back a local transaction. From begin
+        /// to its end this connection holds the database lock, so no other connection's statement
+        /// runs inside the transaction (the database is one SQLite connection).
+        /// </summary>
+        byte[] Transaction(byte[] m)
+        {
+            ushort request = BitConverter.ToUInt16(m, (int)BitConverter.ToUInt32(m, 0));
+            var w = new TdsWriter();
+            try
+            {
+                if (request == 5 && !_transaction) // TM_BEGIN_XACT
+                {
+                    Monitor.Enter(_db.Lock);
+                    try { _db.Execute("BEGIN", null); }
+                    catch { Monitor.Exit(_db.Lock); throw; }
+                    _transaction = true;
+                    // ENVCHANGE 8: the new transaction descriptor, no old value.
+                    w.Byte(0xE3); w.UShort(1 + 1 + 8 + 1); w.Byte(8); w.Byte(8); w.Long(1); w.Byte(0);
+                }
+                else if ((request == 7 || request == 8) && _transaction) // TM_COMMIT_XACT, TM_ROLLBACK_XACT
+                {
+                    End(request == 7 ? "COMMIT" : "ROLLBACK");
+                    // ENVCHANGE 9 (commit) or 10 (rollback): no new value, the old descriptor.
+                    w.Byte(0xE3); w.UShort(1 + 1 + 1 + 8); w.Byte((byte)(request == 7 ? 9 : 10)); w.Byte(0); w.Byte(8); w.Long(1);
+                }
+                else
+                {
+                    return ErrorReply(0xFD, "Unsupported transaction manager request " + request + ".");
+                }
+            }
+            catch (Exception e)
+            {
+                return ErrorReply(0xFD, e.Message);
+            }
+            w.Raw(Done(0xFD, DoneFinal, 0, 0));
+            return w.ToArray();
+        }
+
+        /// <summary>Commits or rolls back the open transaction and releases the database lock.</summary>
+        void End(string statement)
+        {
+            try { _db.Execute(statement, null); }
+            finally { _transaction = false; Monitor.Exit(_db.Lock); }
         }
 
         byte[] Execute(string sql, Dictionary<string, object> parameters, bool rpc)

@@ -125,9 +125,13 @@ namespace KVKK.DataAccess.Permission
             using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
             {
                 connection.Open();
-                foreach (string query in queryList)
+                using (SqlTransaction transaction = connection.BeginTransaction())
                 {
-                    connection.Execute(query, parameters);
+                    foreach (string query in queryList)
+                    {
+                        connection.Execute(query, parameters, transaction);
+                    }
+                    transaction.Commit();
                 }
             }
         }
