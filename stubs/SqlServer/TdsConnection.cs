@@ -61,8 +61,8 @@ namespace SqlServerStandIn
             catch (Exception e) { Console.Error.WriteLine("connection error: " + e); }
             finally
             {
-                if (_transaction) End("ROLLBACK");
                 _client.Close();
+                if (_transaction) try { End("ROLLBACK"); } catch (SqlError) { }
             }
         }
 
