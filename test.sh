@@ -10,7 +10,7 @@ dotnet build KVKK.slnx -nologo -v quiet
 PORT=14331
 DATA=$(mktemp -d)
 dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll $PORT "$DATA/kvkk.db" sa Kvkk.Sql.1 \
-    stubs/SqlServer/payroll.sql 004_KVKKDataAccess/Database/KVKK.sql > "$DATA/server.log" 2>&1 &
+    stubs/SqlServer/payroll.sql KVKK.DataAccess/Database/KVKK.sql > "$DATA/server.log" 2>&1 &
 SERVER=$!
 trap 'kill $SERVER 2>/dev/null; rm -rf "$DATA"' EXIT
 for i in $(seq 1 100); do grep -q listening "$DATA/server.log" && break; sleep 0.2; done

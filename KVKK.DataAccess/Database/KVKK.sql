@@ -1,5 +1,5 @@
 -- KVKK's own tables and views, created in the payroll database (after its TBL* tables).
--- Columns follow the [Column] names of the entities in 006_KVKKEntity.
+-- Columns follow the [Column] names of the entities in KVKK.Entity.
 
 -- SettingsEntity: one row, the product type and whether the payroll integration is on.
 CREATE TABLE KVKK_AYARLAR (
