@@ -26,7 +26,7 @@ namespace KVKK.Forms
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private new void InitializeComponent()
+        private void InitializeComponent()
         {
             Telerik.WinControls.UI.TableViewDefinition tableViewDefinition1 = new Telerik.WinControls.UI.TableViewDefinition();
             this.radGridEmployeeSelectionRecord = new Telerik.WinControls.UI.RadGridView();

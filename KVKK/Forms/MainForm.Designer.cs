@@ -26,7 +26,7 @@ namespace KVKK.Forms
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private new void InitializeComponent()
+        private void InitializeComponent()
         {
             this.configurationRadButton = new Telerik.WinControls.UI.RadButton();
             this.personelDataManagementUserControl = new KVKK.Forms.PersonelDataManagementUserControl();

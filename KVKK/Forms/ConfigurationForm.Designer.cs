@@ -32,7 +32,7 @@ namespace KVKK.Forms
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
         /// </summary>
-        private new void InitializeComponent()
+        private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ConfigurationForm));
             this.ProductTypeRadDropDown = new Telerik.WinControls.UI.RadDropDownList();
