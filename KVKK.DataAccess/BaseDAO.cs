@@ -25,38 +25,38 @@ namespace KVKK.DataAccess
         {
             string query = SqlQueryGenerator.Instance.GenerateGetQuery<T>();
             DynamicParameters parameters = SqlQueryGenerator.Instance.GenerateGetQueryParameters<T>(id);
-            IList<T> entity = new List<T>();
+            IList<T> entities = new List<T>();
             using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
             {
                 connection.Open();
-                 entity = connection.NQuery<T>(query, parameters).ToList();
+                 entities = connection.NQuery<T>(query, parameters).ToList();
             }
 
-            return entity.FirstOrDefault();
+            return entities.FirstOrDefault();
         }
 
         public static IList<T> GetAll<T>() where T : KVKKEntity
         {
             string query = SqlQueryGenerator.Instance.GenerateGetAllQuery<T>();
-            IList<T> entity = new List<T>();
+            IList<T> entities = new List<T>();
             using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
             {
                 connection.Open();
-                entity = connection.NQuery<T>(query).ToList();
+                entities = connection.NQuery<T>(query).ToList();
             }
-            return entity;
+            return entities;
         }
 
         public static IList<T> GetByExpression<T>(Expression<Func<T, bool>> expression) where T : KVKKEntity
         {
             string query = SqlQueryGenerator.Instance.GenerateGetByExpressionQuery<T>(expression);
-            IList<T> entity = new List<T>();
+            IList<T> entities = new List<T>();
             using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
             {
                 connection.Open();
-                entity = connection.NQuery<T>(query).ToList();
+                entities = connection.NQuery<T>(query).ToList();
             }
-            return entity;
+            return entities;
         }
 
         public static int Save(KVKKEntity entity)

@@ -143,13 +143,13 @@ namespace KVKK.Business.Permission
         public IList<AddPermissionGridDTO> GetAddPermissionGridList()
         {
             var result = new List<AddPermissionGridDTO>();
-            foreach (var example in ModelCatalogRepository.Model.GetAll())
+            foreach (var model in ModelCatalogRepository.Model.GetAll())
             {
                 var item = new AddPermissionGridDTO
                 {
-                    ModelId = example.Id,
-                    Category = example.Category,
-                    ColumnNameDisplay = example.ColumnNameDisplay,
+                    ModelId = model.Id,
+                    Category = model.Category,
+                    ColumnNameDisplay = model.ColumnNameDisplay,
                     HasPermission = false
                 };
                 result.Add(item);
@@ -167,16 +167,16 @@ namespace KVKK.Business.Permission
             // that list again and does not query the database.
             var employeePermissions = GetByEmployeeId(employeeId).Select(i => i.ModelId);
 
-            foreach (var example in ModelCatalogRepository.Model.GetAll())
+            foreach (var model in ModelCatalogRepository.Model.GetAll())
             {
                 var item = new AddPermissionGridDTO
                 {
-                    ModelId = example.Id,
-                    Category = example.Category,
-                    ColumnNameDisplay = example.ColumnNameDisplay
+                    ModelId = model.Id,
+                    Category = model.Category,
+                    ColumnNameDisplay = model.ColumnNameDisplay
                 };
 
-                if (employeePermissions.Contains(example.Id))
+                if (employeePermissions.Contains(model.Id))
                 {
                     item.HasPermission = true;
                 }
@@ -240,8 +240,8 @@ namespace KVKK.Business.Permission
         /// </summary>
         public void Delete(PermissionDTO dto)
         {
-            var employee = dto.InjectFrom<PermissionEntity>();
-            _permissionRepository.Delete(employee);
+            var entity = dto.InjectFrom<PermissionEntity>();
+            _permissionRepository.Delete(entity);
 
             // Log servisini calistir
             SaveLog(dto, "SILME");

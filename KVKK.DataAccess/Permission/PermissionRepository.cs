@@ -26,13 +26,13 @@ namespace KVKK.DataAccess.Permission
         public PermissionEntity Get(string employeeId, int modelId)
         {
             string query = SqlQueryGenerator.Instance.GenerateGetPermissionByEmployeeIdAndModelIdQuery();
-            IList<PermissionEntity> entity = new List<PermissionEntity>();
+            IList<PermissionEntity> entities = new List<PermissionEntity>();
             using (SqlConnection connection = new SqlConnection(AppConfiguration.KvkkConnectionString))
             {
                 connection.Open();
-                entity = connection.NQuery<PermissionEntity>(query, new { EmployeeId = employeeId, ModelId = modelId }).ToList();
+                entities = connection.NQuery<PermissionEntity>(query, new { EmployeeId = employeeId, ModelId = modelId }).ToList();
             }
-            return entity.FirstOrDefault();
+            return entities.FirstOrDefault();
         }
 
         public bool Exists(string employeeId, int modelId)

@@ -28,10 +28,10 @@ namespace KVKK.Lib.SqlQueryGenerator
             }
 
             var tableName = GetTableName(typeof(T));
-            var keyPropertyName = GetColumnName(keyProperty);
+            var keyColumnName = GetColumnName(keyProperty);
             
 
-            return $"SELECT * FROM [{tableName}] WHERE {keyPropertyName} = @{keyProperty.Name}";
+            return $"SELECT * FROM [{tableName}] WHERE {keyColumnName} = @{keyProperty.Name}";
         }
         public override string GenerateGetAllQuery<T>()
         {

@@ -163,9 +163,9 @@ namespace KVKK.Forms
                 Configuration.DIConfigurator.Configure();
                 // Created only after DAL and DI are reconfigured, so it works against the newly
                 // chosen database.
-                ISettingsBusiness set = new SettingsBusiness();
-                set.DeleteAll(dto);
-                set.Save(dto);
+                ISettingsBusiness settingsBusiness = new SettingsBusiness();
+                settingsBusiness.DeleteAll(dto);
+                settingsBusiness.Save(dto);
 
                 // Cache is cleared and settings reloaded so ProductType below comes from what was
                 // just saved.
