@@ -61,10 +61,10 @@ namespace KVKK.DataAccess
 
         public static int Save(KVKKEntity entity)
         {
-            if (entity is IHaveStamp)
+            if (entity is IHaveStamp stamp)
             {
-                (entity as IHaveStamp).InsertUser = UserModel.CurrentUser.UserName;
-                (entity as IHaveStamp).InsertDate = DateTime.Now;
+                stamp.InsertUser = UserModel.CurrentUser.UserName;
+                stamp.InsertDate = DateTime.Now;
             }
 
             string query = SqlQueryGenerator.Instance.GenerateInsertQuery(entity);
@@ -78,10 +78,10 @@ namespace KVKK.DataAccess
 
         public static void Update(KVKKEntity entity)
         {
-            if (entity is IHaveStamp)
+            if (entity is IHaveStamp stamp)
             {
-                (entity as IHaveStamp).UpdateUser = UserModel.CurrentUser.UserName;
-                (entity as IHaveStamp).UpdateDate = DateTime.Now;
+                stamp.UpdateUser = UserModel.CurrentUser.UserName;
+                stamp.UpdateDate = DateTime.Now;
             }
 
             string query = SqlQueryGenerator.Instance.GenerateUpdateQuery(entity);

@@ -10,9 +10,9 @@ namespace KVKK.Helpers
             {
                 // Date-only filtering ignores the time part, so a filter on a day matches rows at
                 // any hour of it.
-                if (column is GridViewDateTimeColumn)
+                if (column is GridViewDateTimeColumn dateTimeColumn)
                 {
-                    ((GridViewDateTimeColumn)column).FilteringMode = GridViewTimeFilteringMode.Date;
+                    dateTimeColumn.FilteringMode = GridViewTimeFilteringMode.Date;
                 }
             }
         }
