@@ -50,8 +50,7 @@ namespace KVKK.Business.Integration
         /// </summary>
         public bool IsUserHasRight(int ssouserid)
         {
-            bool result = this._loginRepository.IsSsoUserHasRight(ssouserid, _KVKKRightModuleNumber, _KVKKRightProgramNumber);
-            return result;
+            return this._loginRepository.IsSsoUserHasRight(ssouserid, _KVKKRightModuleNumber, _KVKKRightProgramNumber);
         }
 
         /// <summary>

@@ -151,7 +151,7 @@ namespace KVKK.Lib.SqlQueryGenerator
             // DateAdd/DateDiff pair truncates GetDate() to midnight, and a null date becomes
             // 2999-01-01 so it never qualifies. A record ending today is therefore not included
             // until tomorrow.
-            string query = $@"SELECT DISTINCT IZ.*, ISL.ISLETME_KODU, ISL.ADI AS ISLETME_ADI, SIR.ISYERI, SIC.SICILNO
+            return $@"SELECT DISTINCT IZ.*, ISL.ISLETME_KODU, ISL.ADI AS ISLETME_ADI, SIR.ISYERI, SIC.SICILNO
                         FROM KVKK_VIEW_IZINKAYITLARI IZ
                                 INNER JOIN TBLOZLUK O
                                     ON IZ.OZLUKID = O.OZLUKID
@@ -163,14 +163,12 @@ namespace KVKK.Lib.SqlQueryGenerator
                                     ON ISL.ISLETME_KODU = SIR.ISLETME_KODU
                                         AND SIC.ISYERI = SIR.ISYERI
                         WHERE(ISNULL(IZ.IZINIPTALTAR, '2999-01-01') < DateAdd(Day, DateDiff(Day, 0, GetDate()), 0) OR ISNULL(IZ.IZINBITTAR, '2999-01-01') < DateAdd(Day, DateDiff(Day, 0, GetDate()), 0))";
-
-            return query;
         }
 
         public override string GenerateMultiplePermissionGridQuery()
         {
             // Ends in WHERE 1=1 so every appended filter can begin with AND.
-            string query = $@"SELECT DISTINCT IZ.*, ISL.ISLETME_KODU, ISL.ADI AS ISLETME_ADI, SIR.ISYERI, SIC.SICILNO
+            return $@"SELECT DISTINCT IZ.*, ISL.ISLETME_KODU, ISL.ADI AS ISLETME_ADI, SIR.ISYERI, SIC.SICILNO
                         FROM KVKK_VIEW_IZINKAYITLARI IZ
                                 INNER JOIN TBLOZLUK O
                                     ON IZ.OZLUKID = O.OZLUKID
@@ -182,8 +180,6 @@ namespace KVKK.Lib.SqlQueryGenerator
                                     ON ISL.ISLETME_KODU = SIR.ISLETME_KODU
                                         AND SIC.ISYERI = SIR.ISYERI
                                         WHERE 1=1";
-
-            return query;
         }
 
         public override void ArrangeFiltersForPermissionFilterDTO(PermissionFilterDTO permissionFilter, StringBuilder builder)

@@ -97,8 +97,7 @@ namespace KVKK.Forms
                 // Rebuilding through the builder normalizes the dialog's string before it is
                 // encrypted and shown.
                 SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder(dataConnectionDialog.ConnectionString);
-                string connectionString = sb.ConnectionString;
-                this.dbTextBox.Text = connectionString.EncryptPassword();
+                this.dbTextBox.Text = sb.ConnectionString.EncryptPassword();
                 // For any other data source the label keeps its previous value.
                 if (dataConnectionDialog.SelectedDataSource == DataSource.SqlDataSource)
                 {
@@ -190,7 +189,6 @@ namespace KVKK.Forms
 
         private void ProductTypeRadDropDown_SelectedValueChanged(object sender, EventArgs e)
         {
-            var selectedProductType = (KeyValuePair<int, string>)this.ProductTypeRadDropDown.SelectedItem.DataBoundItem;
         }
 
         private void radButtonCancel_Click(object sender, EventArgs e)
