@@ -10,6 +10,7 @@ using KVKK.Lib.Helpers;
 using KVKK.Objects.Catalog;
 using KVKK.Objects.Domain;
 using KVKK.Objects.Domain.Permission;
+using KVKK.Objects.Enums;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -192,11 +193,10 @@ namespace KVKK.Business.Permission
         public void Save(PermissionDTO permission)
         {
             var entity = permission.InjectFrom<PermissionEntity>();
-            var permissionId = _permissionRepository.Save(entity);
-            permission.Id = permissionId;
+            permission.Id = _permissionRepository.Save(entity);
 
             // Log servisini calistir
-            SaveLog(permission, "EKLEME");
+            SaveLog(permission, OperationType.Insert);
         }
 
         /// <summary>
@@ -207,8 +207,8 @@ namespace KVKK.Business.Permission
             var entity = permission.InjectFrom<PermissionEntity>();
             _permissionRepository.Update(entity);
 
-            if (fromAnonymization) SaveLog(permission, "ANONIMLESTIRME");
-            else SaveLog(permission, "GUNCELLEME");
+            if (fromAnonymization) SaveLog(permission, OperationType.Anonymization);
+            else SaveLog(permission, OperationType.Update);
         }
 
         public void SaveOrUpdate(PermissionDTO permission)
@@ -244,7 +244,7 @@ namespace KVKK.Business.Permission
             _permissionRepository.Delete(entity);
 
             // Log servisini calistir
-            SaveLog(dto, "SILME");
+            SaveLog(dto, OperationType.Delete);
         }
 
         /// <summary>

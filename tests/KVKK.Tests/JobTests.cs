@@ -46,7 +46,7 @@ namespace KVKK.Tests
 
             var form = new ConfigurationForm(false);
             form.Show();
-            Field<RadLabel>(form, "databaseTypeRadLabel").Text = "1";
+            Field<RadLabel>(form, "databaseTypeRadLabel").Text = ((int)DatabaseTypeEnum.SqlServer).ToString();
             Field<RadTextBox>(form, "dbTextBox").Text = "Data Source=127.0.0.1,14331;Initial Catalog=DORLEVEL;User ID=sa;Password=Yanlis".EncryptPassword();
             var messages = AnswerMessages(() => Field<RadButton>(form, "saveConfigRadButton").PerformClick());
             Assert.Equal(new[] { "Veritabanı bağlantısı başarısız." }, messages);
