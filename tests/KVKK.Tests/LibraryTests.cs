@@ -15,7 +15,7 @@ using Xunit;
 namespace KVKK.Tests
 {
     /// <summary>
-    /// What the data jobs rest on and needs no database.
+    /// What the data handling rests on and needs no database.
     /// </summary>
     [Collection("program")]
     public class LibraryTests

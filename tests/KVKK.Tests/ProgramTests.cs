@@ -25,11 +25,11 @@ using static KVKK.Tests.ProgramFixture;
 namespace KVKK.Tests
 {
     /// <summary>
-    /// One test a job, through the program's own screens and business classes, against the sample
-    /// data of stubs/SqlServer/payroll.sql.
+    /// One test for each thing the program does, through its own screens and business classes,
+    /// against the sample data of stubs/SqlServer/payroll.sql.
     /// </summary>
     [Collection("program")]
-    public class JobTests
+    public class ProgramTests
     {
         // Sample employees; each test that changes data keeps to its own.
         const string ConsentEmployee = "00001";
