@@ -59,8 +59,8 @@ namespace KVKK.Business.Integration
         /// </summary>
         public int IsUserValid(string username, string password)
         {
-            string encryptedUserName = SecurityHelper.GetEnryptedUsername(username);
-            string encryptedPassword = SecurityHelper.GetEnryptedPassword(password);
+            string encryptedUserName = SecurityHelper.GetEncryptedUsername(username);
+            string encryptedPassword = SecurityHelper.GetEncryptedPassword(password);
             return _loginRepository.IsSsoUserValid(encryptedUserName, encryptedPassword);
         }
 

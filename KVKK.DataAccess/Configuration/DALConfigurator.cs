@@ -45,8 +45,8 @@ namespace KVKK.DataAccess.Configuration
                 throw new SettingsPropertyNotFoundException("App.config dosyasında kvkk isimli connection string bulunamadı.");
             }
 
-            string decyrptedConnectionString = ConnectionStringHelper.DecryptPassword(ConfigurationManager.ConnectionStrings["kvkk"].ConnectionString);
-            AppConfiguration.ConnectionStrings["kvkk"] = decyrptedConnectionString;
+            string decryptedConnectionString = ConnectionStringHelper.DecryptPassword(ConfigurationManager.ConnectionStrings["kvkk"].ConnectionString);
+            AppConfiguration.ConnectionStrings["kvkk"] = decryptedConnectionString;
         }
 
         private static Func<Type, string, PropertyInfo> _propertyMapper = (type, columnName) =>

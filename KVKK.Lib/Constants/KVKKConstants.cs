@@ -6,6 +6,6 @@ namespace KVKK.Lib.Constants
         /// Folder and file of the setup-settings XML under Contoso in Program Files.
         /// </summary>
         public const string KVKKDefaultFolderName = "KVKK";
-        public const string KVKKDefaultSetingsFileName = "KVKKSetupSettings.xml";
+        public const string KVKKDefaultSettingsFileName = "KVKKSetupSettings.xml";
     }
 }

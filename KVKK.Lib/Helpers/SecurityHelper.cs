@@ -13,12 +13,12 @@ namespace KVKK.Lib.Helpers
         private static readonly byte[] _key = Encoding.ASCII.GetBytes("KVKK.Lib.Helpers.SecurityHelper!");
         private static readonly byte[] _iv = Encoding.ASCII.GetBytes("KVKK.Lib.Helper!");
 
-        public static string GetEnryptedUsername(string username)
+        public static string GetEncryptedUsername(string username)
         {
             return Encrypt(username);
         }
 
-        public static string GetEnryptedPassword(string password)
+        public static string GetEncryptedPassword(string password)
         {
             return Encrypt(password);
         }

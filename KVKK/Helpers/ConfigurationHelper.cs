@@ -58,7 +58,7 @@ namespace KVKK.Helpers
             string programFilesPath = Environment.GetEnvironmentVariable("PROGRAMFILES(X86)") ?? Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
             string parentPath = Path.Combine(programFilesPath, "Contoso");
 
-            string filePath = Path.Combine(parentPath, KVKKConstants.KVKKDefaultFolderName, KVKKConstants.KVKKDefaultSetingsFileName);
+            string filePath = Path.Combine(parentPath, KVKKConstants.KVKKDefaultFolderName, KVKKConstants.KVKKDefaultSettingsFileName);
 
             // Only the parent folder is checked. The inner settings folder must also exist, or
             // FileStream throws DirectoryNotFoundException.
